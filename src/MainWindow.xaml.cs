@@ -76,10 +76,17 @@ namespace Project_Dark_Launcher
 
         private void Jogar_Click(object sender, RoutedEventArgs e)
         {
-            Play_game();
+            try
+            {
+                Play_game();
 
-            //fecha o programa
-            Environment.Exit(0);
+                //fecha o programa
+                Environment.Exit(0);
+            }
+            catch (System.ComponentModel.Win32Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
     }
 }
