@@ -58,20 +58,34 @@ namespace Project_Dark_Launcher
 
         private void Launcher_ATT_Click(object sender, RoutedEventArgs e)
         {
-            Pasta();
-            Baixar_launcher();
-            Descompactar_launcher();
-            Play_launcher();
+            try
+            {
+                Pasta();
+                Baixar_launcher();
+                Descompactar_launcher();
+                Play_launcher();
 
-           //fecha o programa
-            Environment.Exit(0); 
+                //fecha o programa
+                Environment.Exit(0); 
+            }
+            catch (System.Net.WebException ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         private void Game_ATT_Click(object sender, RoutedEventArgs e)
         {
-            Pasta();
-            Baixar_game();
-            Descompactar_game();
+            try
+            {
+                Pasta();
+                Baixar_game();
+                Descompactar_game();
+            }
+            catch (System.Net.WebException ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         private void Jogar_Click(object sender, RoutedEventArgs e)
