@@ -13,7 +13,7 @@ namespace Project_Dark_Launcher
 
         public static void Pasta() {
             string pasta = @"C:\Project_Dark";
-            System.IO.DirectoryInfo di = System.IO.Directory.CreateDirectory(pasta);
+            System.IO.Directory.CreateDirectory(pasta);
         }
         public static void Baixar_game()
         {
