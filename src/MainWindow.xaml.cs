@@ -17,13 +17,13 @@ namespace Project_Dark_Launcher
         }
         public static void Baixar_game()
         {
-            System.Net.WebClient us = new System.Net.WebClient();
-            us.DownloadFile("https://releases.example/Project_Dark/archive/refs/heads/main.zip", @"C:\Project_Dark\Project_Dark-main.zip");
+            System.Net.WebClient cliente = new System.Net.WebClient();
+            cliente.DownloadFile("https://releases.example/Project_Dark/archive/refs/heads/main.zip", @"C:\Project_Dark\Project_Dark-main.zip");
         }
         public static void Baixar_launcher()
         {
-            System.Net.WebClient us = new System.Net.WebClient();
-            us.DownloadFile("https://releases.example/Launcher/archive/refs/heads/main.zip", @"C:\Project_Dark\Launcher-main.zip");
+            System.Net.WebClient cliente = new System.Net.WebClient();
+            cliente.DownloadFile("https://releases.example/Launcher/archive/refs/heads/main.zip", @"C:\Project_Dark\Launcher-main.zip");
         }
         public static void Descompactar_game()
         {
